@@ -55,7 +55,7 @@ namespace BBOB
             ToolTips.SetToolTip(branchChanceTrackBar, "Chance the block will be replaced with a branch");
 
 
-            arrow = Image.FromFile("images\\arrow.png");
+            arrow = Image.FromFile("images/arrow.png");
         }
 
         /// <summary>
@@ -257,8 +257,9 @@ namespace BBOB
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The process ends straight away with exit code 1, without closing the form normally.
-            Environment.Exit(1);
+            // The process ends straight away with exit code 0, the status of a normal exit, without
+            // closing the form normally.
+            Environment.Exit(0);
         }
 
         private void propertiesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -621,7 +622,7 @@ namespace BBOB
                     String id = break1[0];
                     try
                     {
-                        icon = Image.FromFile("images\\" + id + ".png");
+                        icon = Image.FromFile("images/" + id + ".png");
                     }
                     catch
                     {
@@ -897,9 +898,9 @@ namespace BBOB
                         {
                             graphics.DrawImage(iconPrior, pixelX, pixelY, 32, 32);
                         }
-                        // Only the block icon is drawn here, not the option icon, and then the
-                        // arrow for the chance currently chosen in the tools panel.
-                        graphics.DrawImage(placedBlock.Block.Icon, pixelX, pixelY, 32, 32);
+                        // The option icon is drawn when there is one, as refreshDrawBox does, and
+                        // then the arrow for the chance currently chosen in the tools panel.
+                        graphics.DrawImage(placedBlock.Option != null ? placedBlock.Option.Icon : placedBlock.Block.Icon, pixelX, pixelY, 32, 32);
                         graphics.DrawImage(getArrow(branchDirectionComboBox.SelectedIndex, branchChanceTrackBar.Value), pixelX, pixelY, 32, 32);
                         placedBlock.setBranch(branchDirectionComboBox.SelectedIndex, branchChanceTrackBar.Value);
                     }
@@ -1018,6 +1019,12 @@ namespace BBOB
 
             input = reader.ReadLine();
             String[] toks = input.Split('.');
+            // The other spawn-on boxes are cleared first, as openBO2File does, so that only the
+            // file's block ends up checked.
+            for (int i = 0; i < propertiesDialog.spawnOnListBox.Items.Count; i++)
+            {
+                propertiesDialog.spawnOnListBox.SetItemChecked(i, false);
+            }
             propertiesDialog.spawnOnListBox.SetItemChecked(
                 propertiesDialog.spawnOnListBox.Items.IndexOf(getBlockById(Convert.ToInt32(toks[0])).Name), true);
             
@@ -1278,12 +1285,12 @@ namespace BBOB
             {
                 for (int i = 0; i < length.Value; i++)
                 {
-                    // The grid is centred on half the size, so a width of 5 gives rows -2 to 2.
-                    // The width is used for the Y offset and the length for the X offset.
-                    int j = i - (width.Value / 2);
+                    // Each axis is centred on half its own size: Y runs over the length and X
+                    // over the width, so a width of 5 gives X from -2 to 2.
+                    int j = i - (length.Value / 2);
                     for (int n = 0; n < width.Value; n++)
                     {
-                        int m = n - (length.Value / 2);
+                        int m = n - (width.Value / 2);
                         Layer layer = getLayerById(Convert.ToInt32(k));
                         if (layer == null)
                         {
@@ -1545,23 +1552,14 @@ namespace BBOB
             int minW = MinWidth;
             int minD = MinDepth;
 
-            int deltaY = -minH;
             int deltaX = -minW;
             int deltaZ = -minD;
 
-            foreach (Layer layer in layers)
-            {
-                // Layer ids are shifted so that the lowest layer with blocks becomes 0, and the
-                // list is sorted so layers[y] is the layer y above it. The shift stays on the
-                // layers in memory after the save.
-                layer.LayerID += deltaY;
-            }
-            layers.Sort(delegate(Layer l1, Layer l2)
-            {
-                return l1.LayerID.CompareTo(l2.LayerID);
-            });
             for (int y = 0; y < height; y++)
             {
+                // Height y is the layer whose id is y above the lowest layer with blocks, looked up
+                // by its id; a missing layer is empty. The layers in memory are left as they are.
+                Layer layer = getLayerById(minH + y);
                 for (int z = 0; z < depth; z++)
                 {
                     for (int x = 0; x < width; x++)
@@ -1572,7 +1570,7 @@ namespace BBOB
                         {
                             return block.X == x - deltaX && block.Y == z - deltaZ;
                         };
-                        PlacedBlock foundBlock = layers[y].Blocks.Find(finder);
+                        PlacedBlock foundBlock = layer == null ? null : layer.Blocks.Find(finder);
                         if (foundBlock != null)
                         {
                             schemBlocks.Value[index] = (byte)foundBlock.Block.Id;
@@ -2019,6 +2017,7 @@ namespace BBOB
                     propertiesDialog.spawnUnderWater.Checked = false;
                     propertiesDialog.spawnUnderLava.Checked = false;
                     propertiesDialog.underFill.Checked = true;
+                    propertiesDialog.randomRotation.Checked = true;
                     propertiesDialog.dig.Checked = true;
                     propertiesDialog.isTree.Checked = false;
                     propertiesDialog.needsFoundation.Checked = true;

@@ -83,11 +83,12 @@ namespace BBOB
             Image img;
 
             int c;
+            int minLayer = getMinLayer();
             foreach (Layer l in layers)
             {
-                // Stack position comes from the index in the sorted list, not from LayerID, so
-                // gaps in IDs are closed up. IndexOf scans the list on every layer.
-                c = layers.IndexOf(l);
+                // Stack position comes from LayerID above the lowest occupied layer, so a gap in
+                // IDs leaves empty levels between the layers.
+                c = l.LayerID - minLayer;
 
                 // Width is walked from high to low and depth from low to high so that nearer
                 // blocks are painted after, and over, farther ones.

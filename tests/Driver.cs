@@ -1,0 +1,148 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BBOB.Tests
+{
+    /// <summary>
+    /// Drives the real BBOBForm as a user does: menus, tool buttons and mouse on the grid.
+    /// </summary>
+    static class Driver
+    {
+        private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>
+        /// Runs the body on a thread of its own in a single-threaded apartment, as Main runs, and
+        /// throws again what it threw.
+        /// </summary>
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    body();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                throw new Exception(error.Message, error);
+            }
+        }
+
+        /// <summary>
+        /// Opens the main window as Program does, in the folder that holds its data files, and
+        /// activates it as the window manager does.
+        /// </summary>
+        public static BBOBForm Start()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            BBOBForm form = new BBOBForm();
+            form.Show();
+            Activate(form);
+            return form;
+        }
+
+        public static void Activate(Form form)
+        {
+            Call(form, "OnActivated", EventArgs.Empty);
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Members).GetValue(owner);
+        }
+
+        public static object Call(object owner, string name, params object[] args)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethod(name, Members | BindingFlags.DeclaredOnly);
+                if (method != null)
+                {
+                    return method.Invoke(owner, args);
+                }
+            }
+            throw new MissingMethodException(owner.GetType().Name, name);
+        }
+
+        public static void Click(Form form, string control)
+        {
+            object item = Get<object>(form, control);
+            if (item is ToolStripItem)
+            {
+                ((ToolStripItem)item).PerformClick();
+            }
+            else
+            {
+                ((Button)item).PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Presses the button on the first grid cell, drags over the others and lets go on the
+        /// last. Cells are given as (x, y) pairs counted from the centre cell on screen.
+        /// </summary>
+        public static void Drag(BBOBForm form, MouseButtons button, params int[] cells)
+        {
+            PictureBox box = Get<PictureBox>(form, "drawBox");
+            MouseEventArgs e = null;
+            for (int i = 0; i < cells.Length; i += 2)
+            {
+                Point p = CellCentre(box, cells[i], cells[i + 1]);
+                e = new MouseEventArgs(button, 1, p.X, p.Y, 0);
+                Call(box, i == 0 ? "OnMouseDown" : "OnMouseMove", e);
+            }
+            Call(box, "OnMouseUp", e);
+        }
+
+        public static void ClickCell(BBOBForm form, int x, int y)
+        {
+            Drag(form, MouseButtons.Left, x, y);
+        }
+
+        /// <summary>
+        /// The middle pixel of a cell, placed as refreshDrawBox places it.
+        /// </summary>
+        public static Point CellCentre(PictureBox box, int x, int y)
+        {
+            return new Point(box.Width / 2 - 15 + 33 * x + 16, box.Height / 2 - 15 + 33 * y + 16);
+        }
+
+        /// <summary>
+        /// Hands the next modal window (a dialog or a message box) to act from inside its loop,
+        /// as a user answers it; act must close it.
+        /// </summary>
+        public static void WhenModal(Action<Form> act)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal && open.Visible)
+                    {
+                        timer.Stop();
+                        act(open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+    }
+}
