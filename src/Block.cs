@@ -49,10 +49,12 @@ namespace BBOB
 
         /// <summary>
         /// Returns a new image of the same size with the given one drawn at that opacity (0 clear,
-        /// 1 solid).
+        /// 1 solid). It draws from a 32-bit ARGB copy: Mono's GDI+ scales the colours of an image
+        /// without alpha instead of its opacity.
         /// </summary>
         public static Image SetImgOpacity(Image image, float opacity)
         {
+            image = new Bitmap(image);
             Bitmap faded = new Bitmap(image.Width, image.Height);
             ColorMatrix matrix = new ColorMatrix();
             matrix.Matrix33 = opacity;
