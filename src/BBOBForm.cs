@@ -134,8 +134,8 @@ namespace BBOB
 
         /// <summary>
         /// Saves to the current file name, or asks for one when there is none. The format is picked
-        /// from the extension. FileMode.Truncate needs the file to already exist. If a writer
-        /// returns false, the file it started is deleted. Exceptions during the write are
+        /// from the extension. FileMode.Create writes the file again when it is gone, as after a
+        /// refused save. If a writer returns false, the file it started is deleted. Exceptions during the write are
         /// swallowed, so a failed save shows no message.
         /// </summary>
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
@@ -145,7 +145,7 @@ namespace BBOB
 
             if (filename != null)
             {
-                filestream = new FileStream(filename, FileMode.Truncate);
+                filestream = new FileStream(filename, FileMode.Create);
                 where = filename;
             }
             else if (saveFileDialog.ShowDialog() == DialogResult.OK)

@@ -31,9 +31,10 @@ namespace BBOB
 
         private void okayButton_Click(object sender, EventArgs e)
         {
-            // The dialog hides rather than closes, so the public controls keep their values for
-            // the owner to read and for the next showing.
-            this.Hide();
+            // Setting the result ends the modal showing and hides the dialog rather than closing
+            // it, so the public controls keep their values for the owner to read and for the next
+            // showing. (Mono leaves the owner disabled after a plain Hide.)
+            this.DialogResult = DialogResult.OK;
         }
 
         private void isBranch_CheckedChanged(object sender, EventArgs e)
