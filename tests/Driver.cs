@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -36,7 +37,10 @@ namespace BBOB.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            thread.Join();
+            if (!thread.Join(TimeSpan.FromMinutes(2)))
+            {
+                throw new TimeoutException("The window was still waiting after two minutes");
+            }
             if (error != null)
             {
                 throw new Exception(error.Message, error);
@@ -109,6 +113,20 @@ namespace BBOB.Tests
             Call(box, "OnMouseUp", e);
         }
 
+        /// <summary>
+        /// Picks a block, and a data value when one is named, in the tool panel's combos.
+        /// </summary>
+        public static void Pick(BBOBForm form, string block, string option = null)
+        {
+            ComboBox blocks = Get<ComboBox>(form, "blockComboBox");
+            blocks.SelectedIndex = blocks.Items.IndexOf(block);
+            if (option != null)
+            {
+                ComboBox options = Get<ComboBox>(form, "optionComboBox");
+                options.SelectedIndex = options.Items.IndexOf(option);
+            }
+        }
+
         public static void ClickCell(BBOBForm form, int x, int y)
         {
             Drag(form, MouseButtons.Left, x, y);
@@ -120,6 +138,62 @@ namespace BBOB.Tests
         public static Point CellCentre(PictureBox box, int x, int y)
         {
             return new Point(box.Width / 2 - 15 + 33 * x + 16, box.Height / 2 - 15 + 33 * y + 16);
+        }
+
+        /// <summary>
+        /// The colour shown on screen at a cell's middle pixel.
+        /// </summary>
+        public static Color CellColour(BBOBForm form, int x, int y)
+        {
+            PictureBox box = Get<PictureBox>(form, "drawBox");
+            return ScreenColour(box, CellCentre(box, x, y));
+        }
+
+        public static Color ScreenColour(Control control, Point point)
+        {
+            Bitmap shot = new Bitmap(1, 1);
+            using (Graphics g = Graphics.FromImage(shot))
+            {
+                g.CopyFromScreen(control.PointToScreen(point), Point.Empty, new Size(1, 1));
+            }
+            return shot.GetPixel(0, 0);
+        }
+
+        /// <summary>
+        /// Answers the next modal window by pressing its button with that text, and gives back
+        /// the window's title (null until it has come).
+        /// </summary>
+        public static Func<string> Answer(string button)
+        {
+            string title = null;
+            WhenModal(window =>
+            {
+                title = window.Text;
+                Press(window, button);
+            });
+            return () => title;
+        }
+
+        public static void Press(Control window, string button)
+        {
+            window.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+        }
+
+        /// <summary>
+        /// Types a path into the next file dialog and presses its Open or Save button; then, when
+        /// given, arranges what answers the window that comes next.
+        /// </summary>
+        public static void AnswerFileDialog(string path, Action then = null)
+        {
+            WhenModal(dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                if (then != null)
+                {
+                    then();
+                }
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            });
         }
 
         /// <summary>
