@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -17,6 +18,12 @@ namespace BBOB.Tests
     {
         private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
+        [ThreadStatic]
+        private static Exception answerFailure;
+
+        [ThreadStatic]
+        private static List<System.Windows.Forms.Timer> timers;
+
         /// <summary>
         /// Runs the body on a thread of its own in a single-threaded apartment, as Main runs, and
         /// throws again what it threw.
@@ -33,6 +40,18 @@ namespace BBOB.Tests
                 catch (Exception e)
                 {
                     error = e;
+                }
+                error = answerFailure ?? error;
+                answerFailure = null;
+                // Mono would fire a timer left running here in a later test's window loop.
+                foreach (System.Windows.Forms.Timer timer in timers ?? new List<System.Windows.Forms.Timer>())
+                {
+                    timer.Dispose();
+                }
+                timers = null;
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
+                {
+                    open.Dispose();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -68,6 +87,33 @@ namespace BBOB.Tests
         public static T Get<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, Members).GetValue(owner);
+        }
+
+        public static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, Members).SetValue(owner, value);
+        }
+
+        /// <summary>
+        /// The object as text, one "x,y,layer:block[.data][#direction@chance]" entry a block, in
+        /// order of layer, x and y.
+        /// </summary>
+        public static string Describe(BBOBForm form)
+        {
+            return string.Join(" ", form.Layers.OrderBy(l => l.LayerID).SelectMany(l => l.Blocks
+                .OrderBy(b => b.X).ThenBy(b => b.Y)
+                .Select(b => b.X + "," + b.Y + "," + l.LayerID + ":" + b.Block.Name + (b.Option == null ? "" : "." + b.Option.Name)
+                             + (b.branchChance > 0 ? "#" + b.branchDirection + "@" + b.branchChance : ""))));
+        }
+
+        /// <summary>
+        /// Paints a block on a layer through the layer box and the brush.
+        /// </summary>
+        public static void Paint(BBOBForm form, int layer, int x, int y, string block, string option = null)
+        {
+            Get<NumericUpDown>(form, "layerControl").Value = layer;
+            Pick(form, block, option);
+            ClickCell(form, x, y);
         }
 
         public static object Call(object owner, string name, params object[] args)
@@ -197,22 +243,30 @@ namespace BBOB.Tests
         }
 
         /// <summary>
-        /// Hands the next modal window (a dialog or a message box) to act from inside its loop,
-        /// as a user answers it; act must close it.
+        /// Hands the next modal window of this thread (a dialog or a message box) to act from
+        /// inside its loop, as a user answers it; act must close it. When act fails, the window is
+        /// closed and Run throws the failure at the end.
         /// </summary>
         public static void WhenModal(Action<Form> act)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
+            timers = timers ?? new List<System.Windows.Forms.Timer>();
+            timers.Add(timer);
             timer.Tick += (sender, e) =>
             {
-                foreach (Form open in Application.OpenForms)
+                Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !f.InvokeRequired && f.Modal && f.Visible);
+                if (open != null)
                 {
-                    if (open.Modal && open.Visible)
+                    timer.Stop();
+                    try
                     {
-                        timer.Stop();
                         act(open);
-                        return;
+                    }
+                    catch (Exception failure)
+                    {
+                        answerFailure = new InvalidOperationException("Answering " + open.Text + " failed", failure);
+                        open.DialogResult = DialogResult.Cancel;
                     }
                 }
             };
