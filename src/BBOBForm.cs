@@ -135,8 +135,8 @@ namespace BBOB
         /// <summary>
         /// Saves to the current file name, or asks for one when there is none. The format is picked
         /// from the extension. FileMode.Create writes the file again when it is gone, as after a
-        /// refused save. If a writer returns false, the file it started is deleted. Exceptions during the write are
-        /// swallowed, so a failed save shows no message.
+        /// refused save. If a writer returns false, the file it started is deleted. Exceptions
+        /// during the write are swallowed, so a failed save shows no message.
         /// </summary>
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
