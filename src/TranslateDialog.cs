@@ -31,13 +31,16 @@ namespace BBOB
         private void okayButton_Click(object sender, EventArgs e)
         {
             int shownId = parent.getCurrentLayer().LayerID;
+            int x = (int)xUpDown.Value;
+            int z = (int)zUpDown.Value;
+            int layers = (int)layerUpDown.Value;
             foreach (Layer layer in parent.Layers)
             {
-                layer.LayerID += (int)layerUpDown.Value;
+                layer.LayerID += layers;
                 foreach (PlacedBlock block in layer.Blocks)
                 {
-                    block.X += (int)xUpDown.Value;
-                    block.Y += (int)zUpDown.Value;
+                    block.X += x;
+                    block.Y += z;
                 }
             }
             if (parent.getLayerById(shownId) == null)
