@@ -1600,7 +1600,7 @@ namespace BBOB
                     new NbtShort("Width", (short)TotalWidth),
                     new NbtShort("Length", (short)TotalDepth),
                     new NbtShort("Height", (short)TotalHeight),
-                    new NbtString("Materials", "Aplha"),
+                    new NbtString("Materials", "Alpha"),
                     schemBlocks,
                     schemData
                 })

@@ -186,10 +186,13 @@ namespace BBOB.Tests
                 Assert.Equal(before, Driver.Describe(form));
                 Driver.ClickCell(form, 5, 5);
                 Assert.NotNull(form.getPlacedBlockByLocation(5, 5, 4));
+                MemoryStream nbt = new MemoryStream();
                 using (GZipStream gzip = new GZipStream(File.OpenRead(path), CompressionMode.Decompress))
                 {
-                    Assert.Equal(10, gzip.ReadByte());
+                    gzip.CopyTo(nbt);
                 }
+                Assert.Equal(10, nbt.ToArray()[0]);
+                Assert.Contains("\u0008\u0000\u0009Materials\u0000\u0005Alpha", Encoding.UTF8.GetString(nbt.ToArray()));
 
                 Driver.Click(form, "newToolStripMenuItem");
                 open(form, path);
@@ -201,7 +204,7 @@ namespace BBOB.Tests
 
         /// <summary>
         /// A schematic as other tools write it: more tags than the program reads, among them lists
-        /// of compounds, ints, longs, doubles and an int array.
+        /// of compounds, ints, longs, doubles and an int array, and Bedrock (7) among its blocks.
         /// </summary>
         [Fact]
         public void SchematicWithOtherToolsTagsOpens()
@@ -221,7 +224,7 @@ namespace BBOB.Tests
                 nbt.AddRange(Encoding.UTF8.GetBytes(name));
             };
             tag(10, "Schematic");
-            tag(2, "Width"); number(2, 2);
+            tag(2, "Width"); number(3, 2);
             tag(2, "Height"); number(1, 2);
             tag(2, "Length"); number(1, 2);
             tag(8, "Materials"); number(5, 2); nbt.AddRange(Encoding.UTF8.GetBytes("Alpha"));
@@ -230,8 +233,8 @@ namespace BBOB.Tests
             tag(9, "TileEntities"); nbt.Add(0); number(0, 4);
             tag(4, "Seed"); number(0, 8);
             tag(11, "Biomes"); number(2, 4); number(1, 4); number(2, 4);
-            tag(7, "Blocks"); number(2, 4); nbt.Add(1); nbt.Add(35);
-            tag(7, "Data"); number(2, 4); nbt.Add(0); nbt.Add(14);
+            tag(7, "Blocks"); number(3, 4); nbt.Add(1); nbt.Add(35); nbt.Add(7);
+            tag(7, "Data"); number(3, 4); nbt.Add(0); nbt.Add(14); nbt.Add(0);
             nbt.Add(0);
             string path = Path.Combine(folder, "other.schematic");
             using (GZipStream gzip = new GZipStream(File.Create(path), CompressionMode.Compress))
@@ -243,7 +246,7 @@ namespace BBOB.Tests
             {
                 BBOBForm form = Driver.Start();
                 open(form, path);
-                Assert.Equal("-1,0,0:Stone 0,0,0:Wool.Red", Driver.Describe(form));
+                Assert.Equal("-1,0,0:Stone 0,0,0:Wool.Red 1,0,0:Bedrock", Driver.Describe(form));
                 form.Close();
             });
         }

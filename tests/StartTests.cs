@@ -16,7 +16,7 @@ namespace BBOB.Tests
             {
                 BBOBForm form = Driver.Start();
                 ComboBox blocks = Driver.Get<ComboBox>(form, "blockComboBox");
-                Assert.Equal(12, blocks.Items.Count);
+                Assert.Equal(123, blocks.Items.Count);
                 Assert.All(form.BLocks, block => Assert.NotNull(block.Icon));
                 Assert.All(form.BLocks.SelectMany(block => block.Options), option => Assert.NotNull(option.Icon));
                 Assert.Equal(4, form.getBlockByName("Wool").Options.Count);
