@@ -105,7 +105,7 @@ namespace BBOB.Tests
                 Driver.WhenModal(dialog =>
                 {
                     PropertiesDialog p = (PropertiesDialog)dialog;
-                    p.spawnOnListBox.SetItemChecked(p.spawnOnListBox.Items.IndexOf("Sand"), true);
+                    p.spawnOnListBox.SetItemChecked(p.spawnOnListBox.Items.IndexOf("Gravel"), true);
                     p.spawnUnderWater.Checked = true;
                     p.randomRotation.Checked = false;
                     p.isBranch.Checked = true;
@@ -127,7 +127,7 @@ namespace BBOB.Tests
                 string saved = describeProperties(properties(form));
                 string path = Path.Combine(folder, "tree.bo2");
                 saveAs(form, path);
-                Assert.Contains("spawnOnBlockType=2,12", File.ReadAllLines(path));
+                Assert.Contains("spawnOnBlockType=2,13", File.ReadAllLines(path));
                 Assert.Contains("-2,1,0:18.1#1@25", File.ReadAllLines(path));
 
                 Driver.Click(form, "newToolStripMenuItem");
@@ -149,7 +149,7 @@ namespace BBOB.Tests
                 Driver.Paint(form, 2, 3, 0, "Stone");
                 PropertiesDialog p = properties(form);
                 p.spawnOnListBox.SetItemChecked(p.spawnOnListBox.Items.IndexOf("Grass"), false);
-                p.spawnOnListBox.SetItemChecked(p.spawnOnListBox.Items.IndexOf("Sand"), true);
+                p.spawnOnListBox.SetItemChecked(p.spawnOnListBox.Items.IndexOf("Gravel"), true);
                 p.spawnUnderWater.Checked = true;
                 string inBounds = Driver.Describe(form);
                 Driver.Paint(form, 0, 9, 0, "Dirt");
@@ -160,12 +160,12 @@ namespace BBOB.Tests
                 Assert.False(File.Exists(path));
 
                 saveAs(form, path, () => Driver.Answer("OK"));
-                Assert.Equal(new[] { "0,14,0:35.04", "10,7,2:1", "METABEGIN", "12", "True" }, File.ReadAllLines(path));
+                Assert.Equal(new[] { "0,14,0:35.04", "10,7,2:1", "METABEGIN", "13", "True" }, File.ReadAllLines(path));
 
                 Driver.Click(form, "newToolStripMenuItem");
                 open(form, path);
                 Assert.Equal(inBounds, Driver.Describe(form));
-                Assert.Equal(new[] { "Sand" }, checkedItems(p.spawnOnListBox));
+                Assert.Equal(new[] { "Gravel" }, checkedItems(p.spawnOnListBox));
                 Assert.True(p.spawnUnderWater.Checked);
                 form.Close();
             });
