@@ -125,6 +125,7 @@ namespace BBOB
                            break;
 
                         default:
+                           fileStream.Close();
                            MessageBox.Show("Unknown file type");
                            break;
                     }
@@ -135,8 +136,8 @@ namespace BBOB
         /// <summary>
         /// Saves to the current file name, or asks for one when there is none. The format is picked
         /// from the extension. FileMode.Create writes the file again when it is gone, as after a
-        /// refused save. If a writer returns false, the file it started is deleted. Exceptions
-        /// during the write are swallowed, so a failed save shows no message.
+        /// refused save. If a writer returns false, the file it started is deleted. An exception
+        /// during the write closes the file and is shown in a message.
         /// </summary>
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -186,14 +187,16 @@ namespace BBOB
                            break;
 
                         default:
+                           filestream.Close();
                            MessageBox.Show("That file format is not supported");
                            break;
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                filestream.Close();
+                MessageBox.Show("Unable to save the file: " + ex.Message);
             }
         }
 
@@ -244,14 +247,16 @@ namespace BBOB
                            break;
 
                         default:
+                           filestream.Close();
                            MessageBox.Show("That file format is not supported");
                            break;
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                filestream.Close();
+                MessageBox.Show("Unable to save the file: " + ex.Message);
             }
         }
 
@@ -606,6 +611,7 @@ namespace BBOB
             {
                 StreamReader sr = new StreamReader("BlockList.txt");
                 raw = sr.ReadToEnd().Split('\n');
+                sr.Close();
             }
             catch
             {
@@ -722,7 +728,9 @@ namespace BBOB
                     // to decide whether the "#dir@chance" suffix is written.
                     if (block.branchChance > 0)
                     {
-                        graphics.DrawImage(getArrow(block.branchDirection, block.branchChance), xDraw, yDraw, 32, 32);
+                        Image arrowImage = getArrow(block.branchDirection, block.branchChance);
+                        graphics.DrawImage(arrowImage, xDraw, yDraw, 32, 32);
+                        arrowImage.Dispose();
                     }
                 }
             }
@@ -845,7 +853,9 @@ namespace BBOB
                     }
                     if (placedBlock.branchChance > 0)
                     {
-                        graphics.DrawImage(getArrow(placedBlock.branchDirection, placedBlock.branchChance), pixelX, pixelY, 32, 32);
+                        Image arrowImage = getArrow(placedBlock.branchDirection, placedBlock.branchChance);
+                        graphics.DrawImage(arrowImage, pixelX, pixelY, 32, 32);
+                        arrowImage.Dispose();
                     }
                     break;
                 case 2:
@@ -901,7 +911,9 @@ namespace BBOB
                         // The option icon is drawn when there is one, as refreshDrawBox does, and
                         // then the arrow for the chance currently chosen in the tools panel.
                         graphics.DrawImage(placedBlock.Option != null ? placedBlock.Option.Icon : placedBlock.Block.Icon, pixelX, pixelY, 32, 32);
-                        graphics.DrawImage(getArrow(branchDirectionComboBox.SelectedIndex, branchChanceTrackBar.Value), pixelX, pixelY, 32, 32);
+                        Image arrowImage = getArrow(branchDirectionComboBox.SelectedIndex, branchChanceTrackBar.Value);
+                        graphics.DrawImage(arrowImage, pixelX, pixelY, 32, 32);
+                        arrowImage.Dispose();
                         placedBlock.setBranch(branchDirectionComboBox.SelectedIndex, branchChanceTrackBar.Value);
                     }
                     break;
@@ -927,6 +939,7 @@ namespace BBOB
         /// Returns a new bitmap each call: the arrow image turned clockwise by 90 degrees times
         /// direction, with the percent written on it. Directions 0 to 3 follow the order North,
         /// East, South, West of branchDirectionComboBox; any other value leaves the arrow unturned.
+        /// The caller disposes the bitmap.
         /// </summary>
         Image getArrow(int direction, int percent)
         {
@@ -950,10 +963,12 @@ namespace BBOB
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             // The number is drawn twice, one pixel apart, in a light colour and then in black, so
             // it stays readable on both dark and light block icons.
-            g.DrawString(percent.ToString(), new Font("Courier", 10, FontStyle.Regular), Brushes.Bisque, new Point(1, 3));
-            g.DrawString(percent.ToString(), new Font("Courier", 10, FontStyle.Regular), Brushes.Black, new Point(2, 2));
+            Font font = new Font("Courier", 10, FontStyle.Regular);
+            g.DrawString(percent.ToString(), font, Brushes.Bisque, new Point(1, 3));
+            g.DrawString(percent.ToString(), font, Brushes.Black, new Point(2, 2));
             g.Save();
             g.Dispose();
+            font.Dispose();
 
             return image;
         }

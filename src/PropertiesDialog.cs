@@ -79,6 +79,7 @@ namespace BBOB
                 // Splitting on '\n' leaves any '\r' at line ends; Trim below strips it, and blank
                 // lines are skipped.
                 raw = input.ReadToEnd().Split('\n');
+                input.Close();
             }
             catch
             {
@@ -107,6 +108,7 @@ namespace BBOB
                 // The file holds comma-separated block ids. Entries show by name in sorted order,
                 // so file order does not matter, and a repeated id is added twice.
                 raw = input.ReadToEnd().Split(',');
+                input.Close();
             }
             catch
             {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -247,6 +248,36 @@ namespace BBOB.Tests
                 BBOBForm form = Driver.Start();
                 open(form, path);
                 Assert.Equal("-1,0,0:Stone 0,0,0:Wool.Red 1,0,0:Bedrock", Driver.Describe(form));
+                form.Close();
+            });
+        }
+
+        [DllImport("libc")]
+        static extern int symlink(string target, string path);
+
+        /// <summary>
+        /// The disk fills up: the file becomes a link to /dev/full, which takes no bytes. For Save
+        /// As it does so once the name is chosen, as Mono's dialog keeps open a file that it finds.
+        /// </summary>
+        [Fact]
+        public void SaveAndSaveAsTellWhenTheWriteFails()
+        {
+            Driver.Run(() =>
+            {
+                BBOBForm form = Driver.Start();
+                Driver.Paint(form, 0, 0, 0, "Stone");
+                string path = Path.Combine(folder, "full.bob");
+                saveAs(form, path);
+                File.Delete(path);
+                Assert.Equal(0, symlink("/dev/full", path));
+                Func<string> failure = Driver.Answer("OK");
+                Driver.Click(form, "saveToolStripMenuItem");
+                Assert.Equal("", failure());
+
+                string other = Path.Combine(folder, "full.bo2");
+                Driver.Get<FileDialog>(form, "saveFileDialog").FileOk += (sender, e) => symlink("/dev/full", other);
+                saveAs(form, other, () => failure = Driver.Answer("OK"));
+                Assert.Equal("", failure());
                 form.Close();
             });
         }
