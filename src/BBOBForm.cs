@@ -1677,7 +1677,7 @@ namespace BBOB
             get { return this.layers; }
         }
 
-        public List<Block> BLocks
+        public List<Block> Blocks
         {
             get { return this.blocks; }
         }

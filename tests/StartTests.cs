@@ -17,8 +17,8 @@ namespace BBOB.Tests
                 BBOBForm form = Driver.Start();
                 ComboBox blocks = Driver.Get<ComboBox>(form, "blockComboBox");
                 Assert.Equal(123, blocks.Items.Count);
-                Assert.All(form.BLocks, block => Assert.NotNull(block.Icon));
-                Assert.All(form.BLocks.SelectMany(block => block.Options), option => Assert.NotNull(option.Icon));
+                Assert.All(form.Blocks, block => Assert.NotNull(block.Icon));
+                Assert.All(form.Blocks.SelectMany(block => block.Options), option => Assert.NotNull(option.Icon));
                 Assert.Equal(4, form.getBlockByName("Wool").Options.Count);
                 Assert.Equal(0, form.getCurrentLayer().LayerID);
                 Assert.Equal(Color.Beige.ToArgb(), Driver.CellColour(form, 0, 0).ToArgb());
