@@ -1306,11 +1306,11 @@ namespace BBOB
                     for (int n = 0; n < width.Value; n++)
                     {
                         int m = n - (width.Value / 2);
-                        Layer layer = getLayerById(Convert.ToInt32(k));
+                        Layer layer = getLayerById(k);
                         if (layer == null)
                         {
-                            layers.Add(new Layer(Convert.ToInt32(k)));
-                            layer = getLayerById(Convert.ToInt32(k));
+                            layers.Add(new Layer(k));
+                            layer = getLayerById(k);
                         }
                         // The byte id is looked up in the block list, and the data byte is used as
                         // the option id. A data value with no matching option gives a block with
@@ -1464,8 +1464,7 @@ namespace BBOB
             // resetMap sets.
             if (!first)
             {
-                Int32 blockId = getBlockByName("Grass").Id;
-                blocks = blockId.ToString();
+                blocks = getBlockByName("Grass").Id.ToString();
             }
             writer.WriteLine("spawnOnBlockType=" + blocks);
             writer.WriteLine("spawnSunlight=" + propertiesDialog.spawnGround.Checked);
