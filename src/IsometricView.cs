@@ -71,14 +71,11 @@ namespace BBOB
 
             graphics = CreateGraphics();
 
-            int y0 = Height / 2;
-            int x0 = Width / 2;
-
             // Start near the vertical centre, shifted down by half the span of occupied layers so
             // the stack sits roughly centred; one blockSize is taken back because each block is
             // drawn upward from its anchor.
-            int y = y0 + (getLayerHeight() * blockSize / 2) - blockSize;
-            int x = x0;
+            int y = (Height / 2) + (getLayerHeight() * blockSize / 2) - blockSize;
+            int x = Width / 2;
 
             Image img;
 
@@ -238,16 +235,13 @@ namespace BBOB
                 list = layer;
             }     
             
-            int li;
             foreach(Layer l in list)
             {
                 if (l.Blocks.Count > 0)
                 {
-                    li = l.LayerID;
-
-                    if (li < min)
+                    if (l.LayerID < min)
                     {
-                        min = li;
+                        min = l.LayerID;
                     }
                 }
             }
@@ -276,16 +270,13 @@ namespace BBOB
                 list = layer;
             }
 
-            int li;
             foreach (Layer l in list)
             {
                 if (l.Blocks.Count > 0)
                 {
-                    li = l.LayerID;
-                    
-                    if (li > max)
+                    if (l.LayerID > max)
                     {
-                        max = li;
+                        max = l.LayerID;
                     }
                 }
             }
