@@ -130,7 +130,7 @@ namespace BBOB
         {
             int s = blockSize;
             Point[] p = new Point[3];
-            Pen toPen = (below ? Pens.Red : Pens.Black);
+            Pen edgePen = (below ? Pens.Red : Pens.Black);
 
             double xOffset = s * cos30;
             double yOffset = s * sin30;
@@ -155,36 +155,36 @@ namespace BBOB
             p[0] = new Point(x, y);
 
             p[1] = new Point((int)(x - xOffset), (int)(y - yOffset));
-            gfx.DrawLine(toPen, p[0], p[1]);
+            gfx.DrawLine(edgePen, p[0], p[1]);
 
             p[1] = new Point((int)(x + xOffset), (int)(y - yOffset));
-            gfx.DrawLine(toPen, p[0], p[1]);
+            gfx.DrawLine(edgePen, p[0], p[1]);
 
             p[1] = new Point(x, y + s);
-            gfx.DrawLine(toPen, p[0], p[1]);
+            gfx.DrawLine(edgePen, p[0], p[1]);
 
             // The back corner of the top face lies two half-heights above the front corner.
             p[0] = new Point(x, (int)(y - (2*yOffset)));
 
             p[1] = new Point((int)(x - xOffset), (int)(y - yOffset));
-            gfx.DrawLine(toPen, p[0], p[1]);
+            gfx.DrawLine(edgePen, p[0], p[1]);
 
             p[1] = new Point((int)(x + xOffset), (int)(y - yOffset));
-            gfx.DrawLine(toPen, p[0], p[1]);
+            gfx.DrawLine(edgePen, p[0], p[1]);
 
             p[0] = new Point((int)(x - xOffset), (int)(y + yOffset));
             p[1] = new Point(x, y + s);
-            gfx.DrawLine(toPen, p[0], p[1]);
+            gfx.DrawLine(edgePen, p[0], p[1]);
 
             p[1] = new Point((int)(x - xOffset), (int)(y - yOffset));
-            gfx.DrawLine(toPen, p[0], p[1]);
+            gfx.DrawLine(edgePen, p[0], p[1]);
 
             p[0] = new Point((int)(x + xOffset), (int)(y + yOffset));
             p[1] = new Point(x, y + s);
-            gfx.DrawLine(toPen, p[0], p[1]);
+            gfx.DrawLine(edgePen, p[0], p[1]);
 
             p[1] = new Point((int)(x + xOffset), (int)(y - yOffset));
-            gfx.DrawLine(toPen, p[0], p[1]);
+            gfx.DrawLine(edgePen, p[0], p[1]);
         }
 
         private void resetButtons()
@@ -214,12 +214,12 @@ namespace BBOB
         /// Lowest LayerID among layers that hold at least one block. With no such layer it returns
         /// 32767, and getMaxLayer returns -32768.
         /// </summary>
-        private int getMinLayer(List<Layer> layer = null)
+        private int getMinLayer(List<Layer> layerList = null)
         {
             int min = 32767;
 
             List<Layer> list;
-            if(layer == null)
+            if(layerList == null)
             {
                 if(layers == null)
                 {
@@ -232,7 +232,7 @@ namespace BBOB
             }
             else
             {
-                list = layer;
+                list = layerList;
             }     
             
             foreach(Layer l in list)
@@ -249,12 +249,12 @@ namespace BBOB
             return min;
         }
 
-        private int getMaxLayer(List<Layer> layer = null)
+        private int getMaxLayer(List<Layer> layerList = null)
         {
             int max = -32768;
 
             List<Layer> list;
-            if (layer == null)
+            if (layerList == null)
             {
                 if (layers == null)
                 {
@@ -267,7 +267,7 @@ namespace BBOB
             }
             else
             {
-                list = layer;
+                list = layerList;
             }
 
             foreach (Layer l in list)
@@ -314,10 +314,10 @@ namespace BBOB
         /// Returns the first layer with a matching ID, or null. The fallback to the stored layers
         /// only applies when no list is passed in.
         /// </summary>
-        private Layer getLayerById(int i, List<Layer> layer = null)
+        private Layer getLayerById(int i, List<Layer> layerList = null)
         {
             List<Layer> list;
-            if (layer == null)
+            if (layerList == null)
             {
                 if (layers == null)
                 {
@@ -330,7 +330,7 @@ namespace BBOB
             }
             else
             {
-                list = layer;
+                list = layerList;
             }
 
             return list.Find(l => i == l.LayerID);
