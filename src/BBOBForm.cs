@@ -623,9 +623,9 @@ namespace BBOB
             {
                 try
                 {
-                    String[] break1 = line.Trim().Split(':');
+                    String[] fields = line.Trim().Split(':');
                     Image icon = null;
-                    String id = break1[0];
+                    String id = fields[0];
                     try
                     {
                         icon = Image.FromFile("images/" + id + ".png");
@@ -634,7 +634,7 @@ namespace BBOB
                     {
 
                     }
-                    blocks.Add(new Block(Convert.ToInt32(id), break1[1], icon, Block.extractBlockOptions(Convert.ToInt32(id), break1[2])));
+                    blocks.Add(new Block(Convert.ToInt32(id), fields[1], icon, Block.extractBlockOptions(Convert.ToInt32(id), fields[2])));
                 }
                 catch
                 {
