@@ -728,9 +728,7 @@ namespace BBOB
                     // to decide whether the "#dir@chance" suffix is written.
                     if (block.branchChance > 0)
                     {
-                        Image arrowImage = getArrow(block.branchDirection, block.branchChance);
-                        graphics.DrawImage(arrowImage, xDraw, yDraw, 32, 32);
-                        arrowImage.Dispose();
+                        drawArrow(block.branchDirection, block.branchChance, xDraw, yDraw);
                     }
                 }
             }
@@ -853,9 +851,7 @@ namespace BBOB
                     }
                     if (placedBlock.branchChance > 0)
                     {
-                        Image arrowImage = getArrow(placedBlock.branchDirection, placedBlock.branchChance);
-                        graphics.DrawImage(arrowImage, pixelX, pixelY, 32, 32);
-                        arrowImage.Dispose();
+                        drawArrow(placedBlock.branchDirection, placedBlock.branchChance, pixelX, pixelY);
                     }
                     break;
                 case 2:
@@ -911,9 +907,7 @@ namespace BBOB
                         // The option icon is drawn when there is one, as refreshDrawBox does, and
                         // then the arrow for the chance currently chosen in the tools panel.
                         graphics.DrawImage(placedBlock.Option != null ? placedBlock.Option.Icon : placedBlock.Block.Icon, pixelX, pixelY, 32, 32);
-                        Image arrowImage = getArrow(branchDirectionComboBox.SelectedIndex, branchChanceTrackBar.Value);
-                        graphics.DrawImage(arrowImage, pixelX, pixelY, 32, 32);
-                        arrowImage.Dispose();
+                        drawArrow(branchDirectionComboBox.SelectedIndex, branchChanceTrackBar.Value, pixelX, pixelY);
                         placedBlock.setBranch(branchDirectionComboBox.SelectedIndex, branchChanceTrackBar.Value);
                     }
                     break;
@@ -933,6 +927,18 @@ namespace BBOB
             }
 
             graphics.Dispose();
+        }
+
+        /// <summary>
+        /// Draws the branch arrow with its percent over the cell whose top-left pixel is (x, y),
+        /// and releases the bitmap that getArrow made for it.
+        /// </summary>
+        void drawArrow(int direction, int percent, int x, int y)
+        {
+            using (Image arrowImage = getArrow(direction, percent))
+            {
+                graphics.DrawImage(arrowImage, x, y, 32, 32);
+            }
         }
 
         /// <summary>
